@@ -32,23 +32,22 @@ public class GamePlayButtonScript : MonoBehaviour {
 	
 	public void RaceDown()
 	{
-		
+		trailer.Race = true;
 	}
 	
 	public void RaceUp()
 	{
-		
+		trailer.Race = false;
 	}
 	
 	public void BrakeDown()
 	{
-		
+		trailer.Brake = true;
 	}
 	
 	public void BrakeUp()
 	{
-		
-		
+		trailer.Brake = false;
 	}
 	
 	public void ToggleSF()
