@@ -154,6 +154,7 @@ static class Scenes
         Add<CraneStartScript>(crane);
         O("CranePos", O("CraneParking")).transform.localPosition = new Vector3(0, 0, 20);
         Hidden("HookLog");
+        Hidden("ExtendCover");
         Add<CranePick>(Hidden("CranePickObj"));
         Add<CraneParking1>(O("CraneParking"));
         Hidden("SideCam");
