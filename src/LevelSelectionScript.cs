@@ -176,6 +176,7 @@ public class LevelSelectionScript : MonoBehaviour {
 			AmazonLevels.SetActive (true);
 			LevelsBgAlphaBool = true;
 			moveWorld_UP = true;
+			moveWorld_DOWN = false;
 			AmazonClick = true;
 			Alps.GetComponent<UnityEngine.UI.Button>().interactable = false;
 			CS1.GetComponent<UnityEngine.UI.Button>().interactable = false;
@@ -187,6 +188,7 @@ public class LevelSelectionScript : MonoBehaviour {
 			AmazonLevels.SetActive (false);
 			LevelsBgAlphaBool = false;
 			moveWorld_DOWN = true;
+			moveWorld_UP = false;
 			AmazonClick = false;
 			Alps.GetComponent<UnityEngine.UI.Button>().interactable = true;
 			CS1.GetComponent<UnityEngine.UI.Button>().interactable = true;
@@ -203,6 +205,7 @@ public class LevelSelectionScript : MonoBehaviour {
 			AlpsLevels.SetActive (true);
 			LevelsBgAlphaBool = true;
 			moveWorld_UP = true;
+			moveWorld_DOWN = false;
 			AlpsClick = true;
 			Amazon.GetComponent<UnityEngine.UI.Button>().interactable = false;
 			CS1.GetComponent<UnityEngine.UI.Button>().interactable = false;
@@ -214,6 +217,7 @@ public class LevelSelectionScript : MonoBehaviour {
 			AlpsLevels.SetActive (false);
 			LevelsBgAlphaBool = false;
 			moveWorld_DOWN = true;
+			moveWorld_UP = false;
 			AlpsClick = false;
 			Amazon.GetComponent<UnityEngine.UI.Button>().interactable = true;
 			CS1.GetComponent<UnityEngine.UI.Button>().interactable = true;

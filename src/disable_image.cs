@@ -21,11 +21,10 @@ public class disable_image : MonoBehaviour {
 	IEnumerator wait()
 	{
 		
-		Application.LoadLevel("MainMenuScene");
-		
 		yield return new WaitForSeconds(2);
-		// Runs only if this object survives the MainMenuScene load started above.
 		Image_splas.SetActive(false);
+		
+		Application.LoadLevel("MainMenuScene");
 	}
 
 	public void Loadlevelseltion()

@@ -19,6 +19,12 @@ public class exampleScript : MonoBehaviour, IGSSInAppPurchases {
 
 	}
 	
+	void OnDestroy () {
+		ConsoliAds.onRewardedVideoAdShownEvent -= onRewardedVideoAdShown;
+		GooglePlayCenterWrapper.onSignInSucceededEvent -= signinSuccess;
+		GooglePlayCenterWrapper.onSignInFailedEvent -= signinFail;
+	}
+	
 	// Update is called once per frame
 	void Update () {
 

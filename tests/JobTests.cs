@@ -46,9 +46,12 @@ public class JobTests
     [Fact]
     public void SplashLoadsTheMainMenu()
     {
-        Run("load Splash");
+        Run("load Splash", "wait 1.9");
         Assert.Equal("Splash", Scene);
-        Run("frames 1");
+        var image = Obj("Image_splas");
+        Assert.True(image.activeSelf);
+        Run("wait 0.2");
+        Assert.False(image.activeSelf);
         Assert.Equal("MainMenuScene", Scene);
     }
 
@@ -105,6 +108,9 @@ public class JobTests
         Run("send LevelSelection Alps_OnClick");
         Assert.True(Active("AlpsLevels"));
         Assert.False(Obj("Amazon").GetComponent<Button>().interactable);
+        // Tapped again before the panel is down, it goes back up.
+        Run("wait 2", "send LevelSelection Alps_OnClick", "send LevelSelection Alps_OnClick", "frames 30");
+        Assert.Equal(100, Local("Worlds").y);
     }
 
     [Fact]

@@ -48,6 +48,7 @@ namespace UnityEngine
             var index = pending;
             pending = -1;
             foreach (var script in Scripts()) script.routines.Clear();
+            foreach (var script in Scripts()) script.Call("OnDestroy");
             objects = new List<GameObject>();
             Application.loadedLevel = index;
             Application.loadedLevelName = scenes[index].name;
