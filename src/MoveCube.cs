@@ -12,8 +12,7 @@ public class MoveCube : MonoBehaviour {
 		
 		// Scaled by deltaTime: 0.1 units per second along local z, frame-rate independent. It
 		// stops while timeScale is 0.
-		var x= new Vector3 (0,0,0.1f * Time.deltaTime);
-		this.transform.Translate(x);
+		this.transform.Translate(new Vector3 (0,0,0.1f * Time.deltaTime));
 		
 	}
 }
