@@ -28,7 +28,7 @@ public static class Player
     {
         var command = line.Trim().Split(' ', 2);
         var arg = command.Length > 1 ? command[1].Trim() : "";
-        var a = arg.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+        var words = arg.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
         try
         {
             switch (command[0])
@@ -40,19 +40,19 @@ public static class Player
                 case "gui": Engine.ClickGui(arg); Engine.Frame(); break;
                 case "load": Application.LoadLevel(arg); Engine.Frame(); break;
                 case "send":
-                    var target = Active(a[0]);
+                    var target = Active(words[0]);
                     if (target == null) break;
-                    target.SendMessage(a[1]);
+                    target.SendMessage(words[1]);
                     Engine.Frame();
                     break;
                 case "enter":
-                    GameObject trigger = Active(a[0]), other = Active(a[1]);
+                    GameObject trigger = Active(words[0]), other = Active(words[1]);
                     if (trigger == null || other == null) break;
-                    if (other.collider == null) { Console.WriteLine(a[1] + " has no collider"); break; }
+                    if (other.collider == null) { Console.WriteLine(words[1] + " has no collider"); break; }
                     trigger.SendMessage("OnTriggerEnter", other.collider);
                     Engine.Frame();
                     break;
-                case "set": Set(a[0], a[1], a[2]); break;
+                case "set": Set(words[0], words[1], words[2]); break;
                 case "show": if (arg == "") ShowScene(); else Show(arg); break;
                 case "quit": Engine.Quit(); return false;
                 default: Console.WriteLine("unknown command: " + line); break;
